@@ -1,0 +1,43 @@
+using UnityEngine;
+using TMPro;
+
+public class checkChallengeThreePass : MonoBehaviour
+{
+
+    public GameObject rewardPanel;
+    int winstatusinChallenge;
+    int rewardgivencheck;
+    int countBoth;
+    public GameObject PassButton;
+
+    // Start is called before the first frame upda,
+    void Start()
+    {
+        winstatusinChallenge = PlayerPrefs.GetInt("challengePassThree");
+        rewardgivencheck = PlayerPrefs.GetInt("rewardGivenForChallengeThree");
+
+        if (winstatusinChallenge == 1 && rewardgivencheck == 0)
+        {
+
+            rewardPanel.SetActive(true);
+            PlayerPrefs.SetInt("rewardGivenForChallengeThree", 1);
+        }
+        if (winstatusinChallenge == 1)
+        {
+            PassButton.SetActive(true);
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    public void rewardAdded()
+    {
+        countBoth = PlayerPrefs.GetInt("crystalss", 0);
+        countBoth = countBoth + 100;
+        PlayerPrefs.SetInt("crystalss", countBoth);
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Event arguments that carry a single settable Message string.
+ */
+using GoogleMobileAds.Api;
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    public class AdFailedToLoadEventArgs : EventArgs
+    {				
+        public string Message { get; set; }
+    }
+
+}

@@ -1,0 +1,16 @@
+/*
+ * Global ads calls: start-up with an app id, app volume or mute, and iOS background pausing.
+ */
+namespace GoogleMobileAds.Common
+{
+    public interface IMobileAdsClient
+    {
+        void Initialize(string appId);
+
+        void SetApplicationVolume(float volume);
+
+        void SetApplicationMuted(bool muted);
+
+        void SetiOSAppPauseOnBackground(bool pause);
+    }
+}

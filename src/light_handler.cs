@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class light_handler : MonoBehaviour {
+
+	void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class menutogamescript : MonoBehaviour
+{
+    public void changeLevel(string s)
+    {
+        SceneManager.LoadScene(s);
+    }
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class newnotify : MonoBehaviour {
+
+	void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using TMPro;
+using Mono.Data.Sqlite;
+
+public class newshowerhighscoreFour : MonoBehaviour {
+
+    public GameObject newMain;
+    public GameObject newhighscoreOne;
+    private int highscorestatus;
+    private int newFinishedstatsu;
+
+
+	void Start () {
+        highscorestatus = PlayerPrefs.GetInt("highscorefourbought");
+        newFinishedstatsu = PlayerPrefs.GetInt("newhighscoreFourFinished");
+        savenewtouched();
+        howOrNot();
+    }
+	
+
+	void Update () {
+        highscorestatus = PlayerPrefs.GetInt("highscorefourbought");
+        newFinishedstatsu = PlayerPrefs.GetInt("newhighscoreFourFinished");
+        howOrNot();
+    }
+
+
+
+
+    public void howOrNot()
+    {
+        if(newFinishedstatsu == 1)
+        {
+            newMain.SetActive(false);
+            newhighscoreOne.SetActive(false);
+        }
+        else
+        {
+            savenewtouched();
+        }
+    }
+
+    private void savenewtouched()
+    {
+        if(highscorestatus == 1)
+        {
+            newhighscoreOne.SetActive(true);
+            newMain.SetActive(true);
+        }
+    }
+
+    public void buttonPreessedforstatus()
+    {
+        PlayerPrefs.SetInt("newhighscoreFourFinished", 1);
+        newMain.SetActive(false);
+        newhighscoreOne.SetActive(false);
+    }
+}
