@@ -178,7 +178,7 @@ public class ballMovingforandroidwithalladded : MonoBehaviour
 
         scoreToNextLevel *= 2; // 20
         difficultyLevel++; // 2
-        GetComponent<ballMovingfordesktop>().SetSpeed(difficultyLevel);
+        SetSpeed(difficultyLevel);
     }
 
 }

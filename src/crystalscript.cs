@@ -9,7 +9,7 @@ public class crystalscript : MonoBehaviour
     private void OnTriggerEnter(Collider other)
     {
         crystallscoretwo += 1;
-        crystallscore.text += ((int)crystallscoretwo).ToString();
+        crystallscore.text = ((int)crystallscoretwo).ToString();
 
 
     }

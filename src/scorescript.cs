@@ -32,7 +32,6 @@ public class scorescript : MonoBehaviour
 
         score+= Time.deltaTime * difficultyLevel;
         scoreText.text = ((int)score).ToString();
-        Time.timeScale = 0;
 
     }
 
