@@ -69,9 +69,9 @@ namespace UnityEngine
             Vector3 dir = direction.normalized;
             hitInfo = new RaycastHit();
             float best = float.MaxValue;
-            foreach (Collider c in Engine.Objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()))
+            foreach (Collider c in Engine.Colliders())
             {
-                float t = c.enabled ? c.Hit(origin, dir) : -1;
+                float t = c.Hit(origin, dir);
                 if (t >= 0 && t < best)
                 {
                     best = t;

@@ -186,14 +186,15 @@ namespace UnityEngine
         static object Send(MonoBehaviour b, string message, object arg = null)
         {
             MethodInfo m = Find(b.GetType(), message);
-            return m == null ? null : Call(b, m, m.GetParameters().Length == 1 ? new[] { arg } : null);
+            return m == null ? null : Call(b, m, arg);
         }
 
-        static object Call(MonoBehaviour b, MethodInfo m, object[] args)
+        // Passes arg when the method takes a parameter.
+        static object Call(MonoBehaviour b, MethodInfo m, object arg)
         {
             try
             {
-                return m.Invoke(b, args);
+                return m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null);
             }
             catch (TargetInvocationException e)
             {
@@ -203,11 +204,17 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The enabled colliders of active objects.</summary>
+        internal static List<Collider> Colliders()
+        {
+            return objects.Where(o => !o.destroyed && o.activeInHierarchy)
+                .SelectMany(o => o.components.OfType<Collider>()).Where(c => !c.destroyed && c.enabled).ToList();
+        }
+
         // Trigger entries: collider boxes that overlap now and did not in the last frame.
         static void Triggers()
         {
-            List<Collider> colliders = objects.Where(o => !o.destroyed && o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<Collider>()).Where(c => !c.destroyed && c.enabled).ToList();
+            List<Collider> colliders = Colliders();
             HashSet<long> now = new HashSet<long>();
             for (int i = 0; i < colliders.Count; i++)
             {
@@ -245,7 +252,7 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour owner, string name, object value)
         {
             MethodInfo m = Find(owner.GetType(), name);
-            IEnumerator routine = (IEnumerator)Call(owner, m, m.GetParameters().Length == 1 ? new[] { value } : null);
+            IEnumerator routine = (IEnumerator)Call(owner, m, value);
             Coroutine c = new Coroutine { owner = owner, name = name, routine = routine };
             Advance(c);
             return c;
