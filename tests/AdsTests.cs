@@ -18,11 +18,7 @@ public class AdsTests : SceneTest
         Script<admanagerMain>();
         Audio();
         Script<reviveOnce>();
-        GameObject go = Make("ball", "Player");
-        go.transform.position = new Vector3(0.5f, 0, 0);
-        go.AddComponent<AudioSource>();
-        go.AddComponent<Collider>();
-        ball = Script<PLayerScriptChallengeONe>(go);
+        ball = Script<PLayerScriptChallengeONe>(PlayerBall(new Vector3(0.5f, 0, 0)));
         opener = Script<RewardADPanelOpenr>();
         opener.RewardAdPanel = opener.rewpanel = ball.REwardADPanel;
         Frame();

@@ -6,8 +6,6 @@ using Xunit;
 
 public class ChallengeTests : SceneTest
 {
-    static readonly string[] Numbers = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen" };
-
     static readonly string[] Scripts =
     {
         "PLayerScriptChallengeONe", "PlayerScriptChallengeTwo", "PlayerScriptChallengeThree", "PlayerScriptChallengeFour",
@@ -22,12 +20,9 @@ public class ChallengeTests : SceneTest
     {
         Engine.Reset("challenge");
         audio = Audio();
-        GameObject ball = Make("ball", "Player");
-        ball.transform.position = new Vector3(0.5f, 1, 0);
-        ball.AddComponent<AudioSource>();
-        ball.AddComponent<Collider>();
-        ball.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
-        MonoBehaviour run = (MonoBehaviour)Wire(ball.AddComponent(typeof(buyonechecked).Assembly.GetType(typeName, true)));
+        GameObject ball = PlayerBall(new Vector3(0.5f, 1, 0));
+        ball.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
+        MonoBehaviour run = Script(typeName, ball);
         Frame();
         return run;
     }

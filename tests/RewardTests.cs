@@ -7,13 +7,11 @@ using Xunit;
 
 public class RewardTests : SceneTest
 {
-    static readonly string[] Numbers = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen" };
-
-    static MonoBehaviour Script(string typeName)
+    /// <summary>A shop or reward script whose panel and button start shown and pass button hidden.</summary>
+    static MonoBehaviour Item(string typeName)
     {
-        Type type = typeof(buyonechecked).Assembly.GetType(typeName, true);
-        MonoBehaviour script = (MonoBehaviour)Wire(Make(typeName).AddComponent(type));
-        foreach (string field in new[] { "Panel", "hideButton", "PassButton" }.Where(f => type.GetField(f) != null))
+        MonoBehaviour script = Script(typeName);
+        foreach (string field in new[] { "Panel", "hideButton", "PassButton" }.Where(f => script.GetType().GetField(f) != null))
         {
             Field<GameObject>(script, field).SetActive(field != "PassButton");
         }
@@ -41,7 +39,7 @@ public class RewardTests : SceneTest
         foreach (string n in Numbers.Take(12).Select(n => n.ToLower()))
         {
             PlayerPrefs.SetInt("crystalss", 299);
-            MonoBehaviour item = Script("buy" + n + "checked");
+            MonoBehaviour item = Item("buy" + n + "checked");
             Frame();
             Call(item, n + "buy");
             Frame();
@@ -55,7 +53,7 @@ public class RewardTests : SceneTest
             Assert.Equal(50, PlayerPrefs.GetInt("crystalss"));
             Assert.Equal(1, PlayerPrefs.GetInt("buy" + n + "bought"));
 
-            MonoBehaviour nextStart = Script("buy" + n + "checked");
+            MonoBehaviour nextStart = Item("buy" + n + "checked");
             Frame();
             Assert.True(Unlocked(nextStart), n);
         }
@@ -65,20 +63,20 @@ public class RewardTests : SceneTest
     public void ThePinkBallCostsTwoCrystalsCountedAtStart()
     {
         PlayerPrefs.SetInt("crystalss", 1);
-        MonoBehaviour item = Script("Item1PinkBallBuy");
+        MonoBehaviour item = Item("Item1PinkBallBuy");
         Frame();
         PlayerPrefs.SetInt("crystalss", 5);
         Call(item, "BuyBallButtonPressed");
         Assert.True(Locked(item));
         Assert.Equal(5, PlayerPrefs.GetInt("crystalss"));
 
-        item = Script("Item1PinkBallBuy");
+        item = Item("Item1PinkBallBuy");
         Frame();
         Call(item, "BuyBallButtonPressed");
         Assert.True(Unlocked(item));
         Assert.Equal(3, PlayerPrefs.GetInt("crystalss"));
         Assert.Equal(1, PlayerPrefs.GetInt("pinkballbought"));
-        MonoBehaviour nextStart = Script("Item1PinkBallBuy");
+        MonoBehaviour nextStart = Item("Item1PinkBallBuy");
         Frame();
         Assert.True(Unlocked(nextStart));
         Assert.Equal(3, PlayerPrefs.GetInt("crystalss"));
@@ -88,13 +86,13 @@ public class RewardTests : SceneTest
     static void Unlocks(string typeName, Action<int> save, int threshold, string boughtKey)
     {
         save(threshold - 1);
-        MonoBehaviour below = Script(typeName);
+        MonoBehaviour below = Item(typeName);
         Run(0.1f);
         Assert.True(Locked(below), typeName);
         Assert.Equal(0, PlayerPrefs.GetInt(boughtKey));
 
         save(threshold);
-        MonoBehaviour reached = Script(typeName);
+        MonoBehaviour reached = Item(typeName);
         Run(0.1f);
         Assert.True(Unlocked(reached), typeName);
         Assert.True(Unlocked(below), typeName); // the saved flag hides every copy
@@ -138,7 +136,7 @@ public class RewardTests : SceneTest
     [Fact]
     public void ThePassedSpecialChallengeUnlocksTheBlueChallengeBall()
     {
-        MonoBehaviour item = Script("newbluechallengeballunlock");
+        MonoBehaviour item = Item("newbluechallengeballunlock");
         Run(0.1f);
         Assert.True(Locked(item));
         PlayerPrefs.SetInt("challengePass", 1);
@@ -149,7 +147,7 @@ public class RewardTests : SceneTest
     /// <summary>A notice opens its panel two seconds after the unlock, once; the saved flag keeps it shut later.</summary>
     static void OpensOnce(string typeName, string boughtKey, string doneKey)
     {
-        MonoBehaviour notice = Script(typeName);
+        MonoBehaviour notice = Item(typeName);
         GameObject panel = Field<GameObject>(notice, "unlockPanelNew");
         Run(3);
         Assert.False(panel.activeSelf, typeName); // nothing unlocked
@@ -162,7 +160,7 @@ public class RewardTests : SceneTest
         Assert.Equal(1, PlayerPrefs.GetInt(doneKey));
 
         panel.SetActive(false);
-        MonoBehaviour again = Script(typeName);
+        MonoBehaviour again = Item(typeName);
         Run(3);
         Assert.False(panel.activeSelf || Field<GameObject>(again, "unlockPanelNew").activeSelf, typeName);
     }
@@ -205,7 +203,7 @@ public class RewardTests : SceneTest
     /// <summary>"New" badges show once their item is bought and hide for good when the player presses the button.</summary>
     static void BadgesUntilPressed(string typeName, string boughtKey, string finishedKey, string button = "buttonPreessedforstatus")
     {
-        MonoBehaviour badge = Script(typeName);
+        MonoBehaviour badge = Item(typeName);
         GameObject[] marks = Marks(badge);
         Assert.Equal(2, marks.Length);
         Run(0.1f);
@@ -218,7 +216,7 @@ public class RewardTests : SceneTest
         Call(badge, button);
         Assert.False(marks.Any(m => m.activeSelf), typeName);
         Assert.Equal(1, PlayerPrefs.GetInt(finishedKey));
-        GameObject[] again = Marks(Script(typeName));
+        GameObject[] again = Marks(Item(typeName));
         foreach (GameObject m in again)
         {
             m.SetActive(true);
@@ -266,19 +264,19 @@ public class RewardTests : SceneTest
     {
         for (int i = 0; i < 15; i++)
         {
-            MonoBehaviour notPassed = Script(ResultScripts[i]);
+            MonoBehaviour notPassed = Item(ResultScripts[i]);
             Frame();
             Assert.False(Field<GameObject>(notPassed, "PassButton").activeSelf || Field<GameObject>(notPassed, "rewardPanel").activeSelf, ResultScripts[i]);
 
             PlayerPrefs.SetInt("challengePass" + Numbers[i], 1);
             PlayerPrefs.SetInt("crystalss", 20);
-            MonoBehaviour passed = Script(ResultScripts[i]);
+            MonoBehaviour passed = Item(ResultScripts[i]);
             Frame();
             Assert.True(Field<GameObject>(passed, "PassButton").activeSelf && Field<GameObject>(passed, "rewardPanel").activeSelf, ResultScripts[i]);
             Call(passed, "rewardAdded");
             Assert.Equal(120, PlayerPrefs.GetInt("crystalss"));
 
-            MonoBehaviour later = Script(ResultScripts[i]);
+            MonoBehaviour later = Item(ResultScripts[i]);
             Frame();
             Assert.True(Field<GameObject>(later, "PassButton").activeSelf, ResultScripts[i]);
             Assert.False(Field<GameObject>(later, "rewardPanel").activeSelf, ResultScripts[i]);

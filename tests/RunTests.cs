@@ -13,12 +13,7 @@ public class RunTests : SceneTest
     GameObject Ball(Vector3 at = default(Vector3))
     {
         audio = audio ?? Audio();
-        GameObject ball = Make("ball", "Player");
-        ball.transform.position = at;
-        ball.AddComponent<AudioSource>();
-        ball.AddComponent<Rigidbody>();
-        ball.AddComponent<Collider>();
-        return ball;
+        return PlayerBall(at);
     }
 
     ballMovingfordesktop Runner()

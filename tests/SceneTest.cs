@@ -27,6 +27,8 @@ public abstract class SceneTest : IDisposable
         File.Delete(PlayerPrefs.FilePath);
     }
 
+    protected static readonly string[] Numbers = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen" };
+
     protected static GameObject Make(string name, string tag = "Untagged", bool active = true)
     {
         GameObject go = new GameObject(name) { tag = tag };
@@ -50,6 +52,24 @@ public abstract class SceneTest : IDisposable
     {
         T script = (go ?? Make(typeof(T).Name)).AddComponent<T>();
         return Wire(script);
+    }
+
+    /// <summary>The game's script of that name, added and wired as Script&lt;T&gt; does.</summary>
+    protected static MonoBehaviour Script(string typeName, GameObject go = null)
+    {
+        Type type = typeof(gameOpenFirstTIme).Assembly.GetType(typeName, true);
+        return (MonoBehaviour)Wire((go ?? Make(typeName)).AddComponent(type));
+    }
+
+    /// <summary>The ball tagged Player, with its music source, collider box and rigidbody.</summary>
+    protected static GameObject PlayerBall(Vector3 at)
+    {
+        GameObject ball = Make("ball", "Player");
+        ball.transform.position = at;
+        ball.AddComponent<AudioSource>();
+        ball.AddComponent<Collider>();
+        ball.AddComponent<Rigidbody>();
+        return ball;
     }
 
     protected static T Wire<T>(T script) where T : Component
