@@ -26,6 +26,7 @@ public class DSecondwayanimation : MonoBehaviour
         // Stopping by name works only because the chain is always started by name; this keeps a
         // single chain running.
         StopCoroutine("AnimateSprite");
+        Cur_SpriteID = First_SpriteID[ID];
         if (ID != 3) 
         {
             StartCoroutine("AnimateSprite", ID);
@@ -44,8 +45,8 @@ public class DSecondwayanimation : MonoBehaviour
             yield return new WaitForSeconds(SecsPerFrame);
             AnimatedGameObject.GetComponent<SpriteRenderer>().sprite =
             Anim_Sprites[Cur_SpriteID];
-            // The index is not reset when sequences switch. With Last_SpriteID[0] = 3 and
-            // First_SpriteID[0] = 0, sprites 0, 1, 2 and 3 show, then 0 again.
+            // With First_SpriteID[0] = 0 and Last_SpriteID[0] = 3, sprites 0, 1, 2 and 3 show,
+            // then 0 again.
             Cur_SpriteID++;
             if (Cur_SpriteID > Last_SpriteID[ID])
             {

@@ -32,9 +32,7 @@ public class Item1PinkBallBuy : MonoBehaviour
 
     public void BuyBallButtonPressed()
     {
-        // The check uses the count read at Start, so crystals gained or spent since then are not
-        // seen here, while the deduction rereads the saved count.
-        if(crystallstatus >= itemPriceforball)
+        if(PlayerPrefs.GetInt("crystalss") >= itemPriceforball)
         {
             int moneyPlayer = PlayerPrefs.GetInt("crystalss");
             moneyPlayer = moneyPlayer - itemPriceforball;

@@ -183,7 +183,7 @@ public class PlayerScriptChallengeEleven : MonoBehaviour
             transform.position = new Vector3(pos.x, pos.y, transform.position.z);
             transform.localScale = scale;
             transform.rotation = Quaternion.Euler(0, 0, 0);
-            speed = 7;
+            speed = 10;
             gameObject.GetComponent<AudioSource>().volume = 0.30f;
             rb.constraints = originalConstraints;
             effectobjecta.SetActive(false);

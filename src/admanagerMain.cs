@@ -1,8 +1,9 @@
 /*
  * The one ads manager, kept across scene loads. On start it initialises the ads service and loads
  * an interstitial and a rewarded video. The rewarded video reports through PlayerPrefs: RewLoaded
- * when one is ready, RewardedVideoComplete and ChBallRespawn when it was watched to the end, and
- * rewVideoClosed when it was closed; RewardADPanelOpenr and the challenge balls read those keys.
+ * each frame while one is ready (a pause clears it), RewardedVideoComplete and ChBallRespawn when
+ * it was watched to the end, and rewVideoClosed when it was closed; RewardADPanelOpenr and the
+ * challenge balls read those keys.
  */
 using System;
 using UnityEngine;
@@ -47,6 +48,14 @@ public class admanagerMain : MonoBehaviour
 
 		RequestInterstitial();
 		RequestRewardBasedVideo();
+	}
+
+    void Update()
+    {
+		if (rewardBasedVideo != null && rewardBasedVideo.IsLoaded())
+		{
+			PlayerPrefs.SetInt("RewLoaded", 1);
+		}
 	}
 
     void RequestInterstitial()

@@ -96,6 +96,7 @@ public class afterPauseCountANimationScript : MonoBehaviour
             countautodisactive.SetActive(false);
             countautodisactive2.SetActive(false);
             timer = 0;
+            frames[0].SetActive(true);
         }
     }
 }

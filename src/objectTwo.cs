@@ -31,6 +31,7 @@ public class objectTwo : MonoBehaviour
     {
         if(playerTransforms.position.z - safeZone > (spawnZ - numberOfTIlesOnScreen * tileLenght))
         {
+            SpawnTile(-1);
             DeleteTile();
         }
     }

@@ -32,6 +32,7 @@ public class objectone : MonoBehaviour
     {
         if(playerTransforms.position.z - safeZone > (spawnZ - numberOfTIlesOnScreen * tileLenght))
         {
+            SpawnTile(-1);
             DeleteTile();
         }
     }

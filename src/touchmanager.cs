@@ -1,6 +1,6 @@
 /*
- * Drags this object with the first touch on a camera-facing plane through it, keeping the grab
- * offset, and shows the current touch count in tcount.
+ * Drags the object that the first touch begins on across a camera-facing plane through it, keeping
+ * the grab offset, and shows the current touch count in tcount.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -43,11 +43,10 @@ public class touchmanager : MonoBehaviour
             {
                 Ray ray = GenerateMouseRay(Input.GetTouch(0).position);
                 RaycastHit hit;
-                // Any collider hit starts the drag, since gobj is set to this object whatever was
-                // hit.
+                // The object whose collider the ray hits is the one dragged.
                 if (Physics.Raycast(ray.origin, ray.direction, out hit))
                 {
-                    gobj = this.gameObject;
+                    gobj = hit.collider.gameObject;
                     objplane = new Plane(Camera.main.transform.forward * -1, gobj.transform.position);
                     Ray mRay = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 

@@ -21,9 +21,13 @@ public class AdsTests : SceneTest
         ball = Script<PLayerScriptChallengeONe>(PlayerBall(new Vector3(0.5f, 0, 0)));
         opener = Script<RewardADPanelOpenr>();
         opener.RewardAdPanel = opener.rewpanel = ball.REwardADPanel;
+        Script<onQuitScript>();
         Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("RewLoaded"));
         Assert.Equal(1, PlayerPrefs.GetInt("ReviveOnce"));
+        Engine.SendApplicationPause(true);
+        Engine.SendApplicationPause(false);
+        Assert.Equal(0, PlayerPrefs.GetInt("RewLoaded")); // the pause cleared it; the loaded video is offered again
 
         Box("block", "playerout", new Vector3(1.8f, 0, 1.5f));
         Input.SetTouches(Moved(100));
@@ -32,7 +36,6 @@ public class AdsTests : SceneTest
         Frame();
         Assert.True(opener.RewardAdPanel.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("playerOutRew"));
-        Assert.Equal(0, PlayerPrefs.GetInt("RewLoaded"));
         Run(3);
         Assert.Equal("play", Scene); // the offer holds the scene
     }

@@ -93,6 +93,7 @@ public class ChallengeTests : SceneTest
             MonoBehaviour run = Challenge(name);
             Transform ball = run.transform;
             Rigidbody rb = run.GetComponent<Rigidbody>();
+            float startSpeed = Field<float>(run, "speed");
             Input.SetTouches(Moved(100));
             Frame();
             Input.SetTouches();
@@ -117,6 +118,7 @@ public class ChallengeTests : SceneTest
             Assert.Equal(RigidbodyConstraints.FreezeRotation, rb.constraints);
             Assert.False(Get(run, "playerOutPanel").activeSelf || Get(run, "effectobjecta").activeSelf, name);
             Assert.True(run.GetComponent<AudioSource>().isPlaying, name);
+            Assert.Equal(startSpeed, Field<float>(run, "speed"));
             Run(0.2f);
             Assert.True(ball.position.z > z, name);
 

@@ -33,19 +33,24 @@ public class DecorTests : SceneTest
         Run(1);
         Assert.Equal(2f, mover.transform.position.z, 3);
 
-        afterPauseCountANimationScript count = Make("count").AddComponent<afterPauseCountANimationScript>();
+        GameObject shown = Make("count");
+        afterPauseCountANimationScript count = shown.AddComponent<afterPauseCountANimationScript>();
         count.frames = Frames(9);
+        count.countautodisactive = shown;
         Wire(count);
-        count.countautodisactive.SetActive(true);
-        count.countautodisactive2.SetActive(true);
-        for (int k = 0; k < 9; k++)
+        for (int resume = 0; resume < 2; resume++)
         {
-            Run(k == 0 ? 0.1f : 0.2f);
-            Assert.Equal(new[] { k }, Active(count.frames));
+            count.countautodisactive.SetActive(true);
+            count.countautodisactive2.SetActive(true);
+            for (int k = 0; k < 9; k++)
+            {
+                Run(k == 0 ? 0.1f : 0.2f);
+                Assert.Equal(new[] { k }, Active(count.frames));
+            }
+            Run(0.2f);
+            Assert.False(count.countautodisactive.activeSelf || count.countautodisactive2.activeSelf);
+            Run(1);
         }
-        Run(0.2f);
-        Assert.Empty(Active(count.frames));
-        Assert.False(count.countautodisactive.activeSelf || count.countautodisactive2.activeSelf);
     }
 
     static int[] Active(GameObject[] frames)
@@ -84,22 +89,24 @@ public class DecorTests : SceneTest
         SpriteRenderer sprite = target.AddComponent<SpriteRenderer>();
         DSecondwayanimation animation = Make("animation").AddComponent<DSecondwayanimation>();
         animation.AnimatedGameObject = target;
-        animation.Anim_Sprites = Enumerable.Range(0, 5).Select(i => new Sprite { name = "s" + i }).ToArray();
-        animation.First_SpriteID = new[] { 0 };
-        animation.Last_SpriteID = new[] { 3 };
+        animation.Anim_Sprites = Enumerable.Range(0, 8).Select(i => new Sprite { name = "s" + i }).ToArray();
+        animation.First_SpriteID = new[] { 2, 0, 0, 0, 0, 0, 0, 6 };
+        animation.Last_SpriteID = new[] { 5, 0, 0, 0, 0, 0, 0, 7 };
         Run(0.1f);
         Assert.Null(sprite.sprite);
-        foreach (int shown in new[] { 0, 1, 2, 3, 0, 1 })
+        foreach (int shown in new[] { 2, 3, 4, 5, 2, 3 })
         {
             Run(0.25f);
             Assert.Same(animation.Anim_Sprites[shown], sprite.sprite);
         }
 
-        animation.PlayAnimation(0, 0.25f); // restarting keeps a single chain
-        Run(0.3f);
-        Assert.Same(animation.Anim_Sprites[2], sprite.sprite);
-        Run(0.25f);
-        Assert.Same(animation.Anim_Sprites[3], sprite.sprite);
+        animation.PlayAnimation(7, 0.25f); // plays once from its first sprite, then sequence 0 again, in a single chain
+        foreach (int shown in new[] { 6, 7, 2, 3 })
+        {
+            Run(shown == 6 ? 0.3f : 0.25f);
+            Assert.Same(animation.Anim_Sprites[shown], sprite.sprite);
+        }
+        NoScriptErrors();
     }
 
     [Fact]
@@ -126,6 +133,11 @@ public class DecorTests : SceneTest
         Assert.Equal(1f, panel.transform.localScale.y);
         Run(0.5f);
         Assert.Equal(0.98f, panel.transform.localScale.x);
+        panel.gameObject.SetActive(false);
+        Run(2);
+        panel.gameObject.SetActive(true);
+        float[] pulse = Enumerable.Range(0, 10).Select(i => { Frame(); return panel.transform.localScale.x; }).ToArray();
+        Assert.True(pulse.Zip(pulse.Skip(1), (a, b) => a != b).Count(flip => flip) <= 1); // reopened, it keeps its pace
 
         airwavesonOf waves = Script<airwavesonOf>();
         GameObject[] all = { waves.ppONe, waves.pptwo, waves.ppthree, waves.ppfour, waves.ppfive };
@@ -236,13 +248,13 @@ public class DecorTests : SceneTest
     }
 
     [Fact]
-    public void ATouchThatBeginsOnTheObjectDragsItKeepingTheGrabOffset()
+    public void ATouchThatBeginsOnAnObjectDragsThatObjectKeepingTheGrabOffset()
     {
         GameObject cam = Make("camera", "MainCamera");
         cam.transform.position = new Vector3(0, 0, -10);
         cam.AddComponent<Camera>();
         GameObject target = Box("target", "Untagged", Vector3.zero);
-        touchmanager drag = Script<touchmanager>(target);
+        touchmanager drag = Script<touchmanager>();
         drag.gobj = null;
         Frame();
         Assert.Equal("0", drag.tcount.text);
@@ -262,6 +274,7 @@ public class DecorTests : SceneTest
         Assert.Equal((800 - 600) / 540f * halfWidth, target.transform.position.x, 3);
         Assert.Equal(0f, target.transform.position.y, 3);
         Assert.Equal(0f, target.transform.position.z, 3);
+        Assert.Equal(Vector3.zero, drag.transform.position);
     }
 
     [Fact]

@@ -60,26 +60,27 @@ public class RewardTests : SceneTest
     }
 
     [Fact]
-    public void ThePinkBallCostsTwoCrystalsCountedAtStart()
+    public void ThePinkBallCostsTwoCrystalsCountedAtThePress()
     {
-        PlayerPrefs.SetInt("crystalss", 1);
+        PlayerPrefs.SetInt("crystalss", 301);
+        MonoBehaviour card = Item("buyfivechecked");
         MonoBehaviour item = Item("Item1PinkBallBuy");
         Frame();
-        PlayerPrefs.SetInt("crystalss", 5);
+        Call(card, "fivebuy");
         Call(item, "BuyBallButtonPressed");
         Assert.True(Locked(item));
-        Assert.Equal(5, PlayerPrefs.GetInt("crystalss"));
+        Assert.Equal(1, PlayerPrefs.GetInt("crystalss"));
+        Assert.Equal(0, PlayerPrefs.GetInt("pinkballbought"));
 
-        item = Item("Item1PinkBallBuy");
-        Frame();
+        PlayerPrefs.SetInt("crystalss", 2);
         Call(item, "BuyBallButtonPressed");
         Assert.True(Unlocked(item));
-        Assert.Equal(3, PlayerPrefs.GetInt("crystalss"));
+        Assert.Equal(0, PlayerPrefs.GetInt("crystalss"));
         Assert.Equal(1, PlayerPrefs.GetInt("pinkballbought"));
         MonoBehaviour nextStart = Item("Item1PinkBallBuy");
         Frame();
         Assert.True(Unlocked(nextStart));
-        Assert.Equal(3, PlayerPrefs.GetInt("crystalss"));
+        Assert.Equal(0, PlayerPrefs.GetInt("crystalss"));
     }
 
     /// <summary>An unlocker reads its saved figure at start and unlocks itself, without a purchase, from the threshold on.</summary>

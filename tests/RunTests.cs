@@ -302,8 +302,11 @@ public class RunTests : SceneTest
             Assert.Equal(6, strip.transform.childCount);
             ball.transform.position = new Vector3(0, 0, 7.1f);
             Frame();
-            Assert.Equal(5, strip.transform.childCount);
-            Assert.Equal(2.247f, strip.transform.GetChild(0).position.z, 3);
+            AssertTiles(Enumerable.Range(1, 6).Select(i => i * 2.247f).ToArray(), strip);
+            ball.transform.position = new Vector3(0, 0, 30);
+            Run(0.2f);
+            AssertTiles(Enumerable.Range(11, 6).Select(i => i * 2.247f).ToArray(), strip);
+            NoScriptErrors();
             Object.Destroy(strip.gameObject);
         }
     }

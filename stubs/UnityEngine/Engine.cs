@@ -318,7 +318,7 @@ namespace UnityEngine
                 {
                     invokes.Remove(r);
                 }
-                else if (r.next <= Time.time && Live(r.owner))
+                else if (r.next <= Time.time) // as in the engine, an inactive object's invokes keep their schedule
                 {
                     r.next += r.rate;
                     Send(r.owner, r.name);
