@@ -188,6 +188,8 @@ public class PLayerScriptChallengeONe : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             GetComponent<AudioSource>().Play();
         }
 
@@ -234,27 +236,15 @@ public class PLayerScriptChallengeONe : MonoBehaviour
         {
             triger = true; //player out
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
 
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;//camstop
-        }
-        else
-        {
-            camstop = false;
         }
 
     }

@@ -267,6 +267,10 @@ public class PLayerScriptChallengeSix : MonoBehaviour {
 
             PlayerPrefs.SetInt("ChBallRespawn", 0);
 
+            timer = 0;
+
+            timerforplayeroutpanel2waitsound = 0;
+
             gameObject.GetComponent<AudioSource>().Play();
 
         }
@@ -319,22 +323,16 @@ public class PLayerScriptChallengeSix : MonoBehaviour {
 
         if (other.gameObject.tag == "playerout") {
             triger = true;
-        } else {
-            triger = false;
         }
 
 
         if (other.gameObject.tag == "winner") {
             trigerForWin = true;
-        } else {
-            trigerForWin = false;
         }
 
         if (other.gameObject.tag == "camstop") {
             camstop = true;
 
-        } else {
-            camstop = false;
         }
 
 

@@ -170,6 +170,8 @@ public class PlayerScriptChallengeEight : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             gameObject.GetComponent<AudioSource>().Play();
         }
      if(!MovingIntroAnimationObject.activeInHierarchy && !playerOutPanel.activeInHierarchy)
@@ -209,25 +211,13 @@ public class PlayerScriptChallengeEight : MonoBehaviour
         {
             triger = true;
         }
-        else
-        {
-            triger = false;
-        }
         if(other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
         if(other.gameObject.tag == "camstop")
         {
             camstop = true;
-        }
-        else
-        {
-            camstop = false;
         }
     }
 

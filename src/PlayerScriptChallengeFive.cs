@@ -286,6 +286,8 @@ public class PlayerScriptChallengeFive : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             gameObject.GetComponent<AudioSource>().Play();
         }
 
@@ -339,25 +341,13 @@ public class PlayerScriptChallengeFive : MonoBehaviour
         {
             triger = true;
         }
-        else
-        {
-            triger = false;
-        }
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;
-        }
-        else
-        {
-            camstop = false;
         }
 
 

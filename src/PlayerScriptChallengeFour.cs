@@ -288,6 +288,8 @@ public class PlayerScriptChallengeFour : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn",0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
           gameObject.GetComponent<AudioSource>().Play();
         }
 
@@ -333,25 +335,13 @@ public class PlayerScriptChallengeFour : MonoBehaviour
     {
         triger = true;
     }
-    else
-    {
-        triger = false;
-    }
     if(other.gameObject.tag == "winner")
     {
         trigerForWin = true;
     }
-    else
-    {
-        trigerForWin = false;
-    }
     if(other.gameObject.tag == "camstop")
     {
         camstop = true;
-    }
-    else
-    {
-        camstop = false;  
     }
 
 

@@ -190,6 +190,8 @@ public class PlayerScriptChallengeFourteen : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             GetComponent<AudioSource>().Play();
         }
 
@@ -238,27 +240,15 @@ public class PlayerScriptChallengeFourteen : MonoBehaviour
         {
             triger = true; //player out
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
 
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;//camstop
-        }
-        else
-        {
-            camstop = false;
         }
 
     }

@@ -189,6 +189,8 @@ public class PlayerScriptChallengeNine : MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             GetComponent<AudioSource>().Play();
         }
 
@@ -235,27 +237,15 @@ public class PlayerScriptChallengeNine : MonoBehaviour
         {
             triger = true; //player out
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
 
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;//camstop
-        }
-        else
-        {
-            camstop = false;
         }
 
     }

@@ -233,6 +233,10 @@ public class PlayerScriptChallengeSeven : MonoBehaviour {
 
             PlayerPrefs.SetInt("ChBallRespawn", 0);
 
+            timer = 0;
+
+            timerforplayeroutpanel2waitsound = 0;
+
             gameObject.GetComponent<AudioSource>().Play();
 
         }
@@ -285,22 +289,16 @@ public class PlayerScriptChallengeSeven : MonoBehaviour {
 
         if (other.gameObject.tag == "playerout") {
             triger = true;
-        } else {
-            triger = false;
         }
 
 
         if (other.gameObject.tag == "winner") {
             trigerForWin = true;
-        } else {
-            trigerForWin = false;
         }
 
         if (other.gameObject.tag == "camstop") {
             camstop = true;
 
-        } else {
-            camstop = false;
         }
 
 

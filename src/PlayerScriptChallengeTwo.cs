@@ -200,6 +200,8 @@ private bool camstop;
 
 
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             GetComponent<AudioSource>().Play();
         }
         if (MovingIntroAnimationObject.activeInHierarchy == false && playerOutPanel.activeInHierarchy == false)
@@ -246,27 +248,15 @@ private bool camstop;
         {
             triger = true;
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
         }
-        else
-        {
-            trigerForWin = false;
-        }
 
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;
-        }
-        else
-        {
-            camstop = false;
         }
     }
 

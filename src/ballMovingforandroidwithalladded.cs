@@ -150,10 +150,6 @@ public class ballMovingforandroidwithalladded : MonoBehaviour
             triger = true;
             Debug.Log("playerout");
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "crystalss") // collect crystalss
         {

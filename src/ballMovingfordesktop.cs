@@ -65,6 +65,8 @@ public class ballMovingfordesktop : MonoBehaviour
 
      private bool trigerforCrystal;
 
+    private float musicVolume;
+
      
     void Start()
     {
@@ -74,6 +76,7 @@ public class ballMovingfordesktop : MonoBehaviour
         playerTransforms = GameObject.FindGameObjectWithTag("Player").transform;
         highScore.text = PlayerPrefs.GetFloat("HighScore", 0).ToString();
         trigerforCrystal = false;
+        musicVolume = gameObject.GetComponent<AudioSource>().volume;
      
     }
 
@@ -225,10 +228,6 @@ public class ballMovingfordesktop : MonoBehaviour
         {
             triger = true;
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "crystalss") // collect crystalss
         {
@@ -253,6 +252,7 @@ public class ballMovingfordesktop : MonoBehaviour
 
     void SoundOoN()
     {
+        gameObject.GetComponent<AudioSource>().volume = musicVolume;
         gameObject.GetComponent<AudioSource>().Play();
     }
     private void newHighscoreShower()

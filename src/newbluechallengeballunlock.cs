@@ -15,7 +15,7 @@ public class newbluechallengeballunlock : MonoBehaviour {
 
 
 	void Start () {
-        highscorestatus = PlayerPrefs.GetFloat("challengePass");
+        highscorestatus = PlayerPrefs.GetInt("challengePass");
         checkingBuyItem();
     }
 	

@@ -145,26 +145,16 @@ public class playermovefordesktopchallengespecial : MonoBehaviour
 
     private void OnTriggerEnter(Collider other)
     {
-        // Each entry overwrites both flags, so a second trigger entered before Update runs can
-        // clear a flag set by the first.
         if (other.gameObject.tag == "playerout")
         {
             triger = true;
             Debug.Log("playerout");
 
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
-        }
-        else
-        {
-            trigerForWin = false;
         }
 
      

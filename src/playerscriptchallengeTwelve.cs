@@ -197,6 +197,8 @@ public class PlayerScriptChallengeTwelve: MonoBehaviour
             effectobjecta.SetActive(false);
             playerOutPanel.SetActive(false);
             PlayerPrefs.SetInt("ChBallRespawn", 0);
+            timer = 0;
+            timerforplayeroutpanel2waitsound = 0;
             gameObject.GetComponent<AudioSource>().Play();
         }
 
@@ -253,28 +255,16 @@ public class PlayerScriptChallengeTwelve: MonoBehaviour
             triger = true;
            
         }
-        else
-        {
-            triger = false;
-        }
 
         if (other.gameObject.tag == "winner")
         {
             trigerForWin = true;
-        }
-        else
-        {
-            trigerForWin = false;
         }
 
 
         if (other.gameObject.tag == "camstop")
         {
             camstop = true;
-        }
-        else
-        {
-            camstop = false;
         }
 
        

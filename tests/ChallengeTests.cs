@@ -65,6 +65,7 @@ public class ChallengeTests : SceneTest
                 stop.SetActive(true);
             }
             Box("camstop", "camstop", ball.position + new Vector3(0, 0, 1.5f));
+            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f)); // entered in the same frame, after it
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("camwinn"));
             Assert.Equal(3, Named(run, "camstop").Length);
@@ -72,6 +73,7 @@ public class ChallengeTests : SceneTest
             Assert.Equal(6, Named(run, "cameracollidr").Count(o => o.activeSelf));
 
             Box("winner", "winner", ball.position + new Vector3(0, 0, 1.5f));
+            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f));
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("challengePass" + Numbers[i]));
             Assert.True(Played(audio, "tadaFOrWIn"), name);
@@ -98,6 +100,7 @@ public class ChallengeTests : SceneTest
             Frame();
             Input.SetTouches();
             Box("block", "playerout", ball.position + new Vector3(0, 0, 1.5f));
+            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f));
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("playerOutRew"));
             Assert.True(Played(audio, "playerOutSound"), name);
@@ -124,7 +127,13 @@ public class ChallengeTests : SceneTest
 
             Get(run, "REwardADPanel").SetActive(false);
             Box("block", "playerout", ball.position + new Vector3(0, 0, 1.5f));
-            Run(0.5f); // the out timer kept its time from the first out
+            Run(0.8f); // the respawn started both out timers again
+            Assert.Equal("challenge", Scene);
+            Assert.True(run.GetComponent<AudioSource>().isPlaying, name);
+            Run(0.6f);
+            Assert.False(run.GetComponent<AudioSource>().isPlaying, name);
+            Assert.Equal("challenge", Scene);
+            Run(0.9f);
             Assert.Equal("challenges", Scene);
             Assert.Equal(0, PlayerPrefs.GetInt("playerOutRew")); // cleared when the ball goes
             NoScriptErrors();
@@ -184,6 +193,7 @@ public class ChallengeTests : SceneTest
         Input.SetAxis("Vertical", 0);
 
         Box("win", "winner", ball.transform.position + new Vector3(0, 0, 1.05f));
+        Box("decor", "Untagged", ball.transform.position + new Vector3(0, 0, 1.05f));
         Run(0.06f);
         Assert.Equal(1, PlayerPrefs.GetInt("challengePass"));
         Assert.False(run.wincollide.activeSelf);
@@ -193,6 +203,7 @@ public class ChallengeTests : SceneTest
         Assert.Equal(0, PlayerPrefs.GetInt("challengePass")); // once a scene
 
         Box("block", "playerout", ball.transform.position + new Vector3(0, 0, 1.05f));
+        Box("decor", "Untagged", ball.transform.position + new Vector3(0, 0, 1.05f));
         Run(0.04f);
         Assert.True(run.playerOutPanel.activeSelf && run.effectobjecta.activeSelf);
         Assert.Equal(Vector3.zero, ball.transform.localScale);

@@ -143,6 +143,11 @@ public class RewardTests : SceneTest
         PlayerPrefs.SetInt("challengePass", 1);
         Frame();
         Assert.True(Unlocked(item));
+        Assert.Equal(0, PlayerPrefs.GetInt("newblueballbought"));
+        MonoBehaviour nextStart = Item("newbluechallengeballunlock");
+        Frame();
+        Assert.True(Unlocked(nextStart));
+        Assert.Equal(1, PlayerPrefs.GetInt("newblueballbought")); // challengePass read at start
     }
 
     /// <summary>A notice opens its panel two seconds after the unlock, once; the saved flag keeps it shut later.</summary>
