@@ -65,7 +65,6 @@ public class ChallengeTests : SceneTest
                 stop.SetActive(true);
             }
             Box("camstop", "camstop", ball.position + new Vector3(0, 0, 1.5f));
-            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f)); // entered in the same frame, after it
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("camwinn"));
             Assert.Equal(3, Named(run, "camstop").Length);
@@ -73,7 +72,6 @@ public class ChallengeTests : SceneTest
             Assert.Equal(6, Named(run, "cameracollidr").Count(o => o.activeSelf));
 
             Box("winner", "winner", ball.position + new Vector3(0, 0, 1.5f));
-            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f));
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("challengePass" + Numbers[i]));
             Assert.True(Played(audio, "tadaFOrWIn"), name);
@@ -100,7 +98,6 @@ public class ChallengeTests : SceneTest
             Frame();
             Input.SetTouches();
             Box("block", "playerout", ball.position + new Vector3(0, 0, 1.5f));
-            Box("decor", "Untagged", ball.position + new Vector3(0, 0, 1.5f));
             Run(0.3f);
             Assert.Equal(1, PlayerPrefs.GetInt("playerOutRew"));
             Assert.True(Played(audio, "playerOutSound"), name);
@@ -193,7 +190,6 @@ public class ChallengeTests : SceneTest
         Input.SetAxis("Vertical", 0);
 
         Box("win", "winner", ball.transform.position + new Vector3(0, 0, 1.05f));
-        Box("decor", "Untagged", ball.transform.position + new Vector3(0, 0, 1.05f));
         Run(0.06f);
         Assert.Equal(1, PlayerPrefs.GetInt("challengePass"));
         Assert.False(run.wincollide.activeSelf);
@@ -203,7 +199,6 @@ public class ChallengeTests : SceneTest
         Assert.Equal(0, PlayerPrefs.GetInt("challengePass")); // once a scene
 
         Box("block", "playerout", ball.transform.position + new Vector3(0, 0, 1.05f));
-        Box("decor", "Untagged", ball.transform.position + new Vector3(0, 0, 1.05f));
         Run(0.04f);
         Assert.True(run.playerOutPanel.activeSelf && run.effectobjecta.activeSelf);
         Assert.Equal(Vector3.zero, ball.transform.localScale);

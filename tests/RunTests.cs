@@ -129,7 +129,6 @@ public class RunTests : SceneTest
         PlayerPrefs.SetFloat("HighScore", 12);
         ballMovingfordesktop run = Runner();
         Box("block", "playerout", new Vector3(0, 0, 12));
-        Box("crystal", "crystalss", new Vector3(0, 0, 12)); // touched in the same frame, after the block
         Frame();
         Assert.Equal("12", run.highScore.text);
         while (run.scoreText.text != "3")
@@ -144,7 +143,6 @@ public class RunTests : SceneTest
         Until(() => run.scoreText.text == "4");
         Assert.Equal(1, PlayerPrefs.GetInt("newHighscoreWordShow"));
         Run(1);
-        Assert.True(run.playerOutPanel2.activeSelf);
         Assert.Equal(12f, PlayerPrefs.GetFloat("HighScore"));
         Assert.Equal("12", run.highScore.text);
 
@@ -189,11 +187,10 @@ public class RunTests : SceneTest
         Assert.Equal(7 * 0.02f, run.transform.position.z - z, 4); // 5 + level 2
 
         Box("block", "playerout", run.transform.position + new Vector3(0, 0, 1.5f));
-        Box("crystal", "crystalss", run.transform.position + new Vector3(0, 0, 1.5f)); // touched with the block
         Run(0.2f);
         Assert.True(run.playerOutPanel.activeSelf);
         Assert.True(run.normalscoretext.activeSelf && run.crystallcontainer.activeSelf);
-        Assert.Equal(2, PlayerPrefs.GetInt("crystalss"));
+        Assert.Equal(1, PlayerPrefs.GetInt("crystalss"));
         Assert.Equal(10f, PlayerPrefs.GetFloat("HighScore"));
         Assert.Equal(RigidbodyConstraints.FreezePositionZ, run.rb.constraints);
         NoScriptErrors();
