@@ -1,5 +1,5 @@
-// J14 revive with a rewarded video, J15 interstitials, J16 banners: admanagerMain and the scripts
-// that call it, on the ads stand-in.
+// Revive with a rewarded video, interstitials and banners: admanagerMain and the scripts that call
+// it, on the ads stand-in.
 using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;

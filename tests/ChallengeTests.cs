@@ -1,4 +1,4 @@
-// J12 challenge runs: every challenge ball script on a scene of its own.
+// Challenge runs: every challenge ball script on a scene of its own.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,5 +1,5 @@
-// J17 pause and resume, J18 frame animations, J19 spinning and moving decor, J20 the tutorial,
-// J21 touch drag and dropdown.
+// Pause and resume, frame animations, spinning and moving decor, the tutorial, touch drag and
+// dropdown.
 using System;
 using System.Linq;
 using UnityEngine;

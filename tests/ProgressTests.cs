@@ -1,4 +1,4 @@
-// J1 saved progress, J2 navigation, J3 sound, J7 choosing a ball, J22 counters on screen.
+// Saved progress, navigation, sound, choosing a ball, counters on screen.
 using System.Linq;
 using TMPro;
 using UnityEngine;

@@ -1,5 +1,5 @@
-// J8 the shop, J9 high-score rewards, J10 crystal-collection rewards, J11 challenge-progress rewards,
-// J13 challenge results. Each family's scripts are built and run one after another.
+// The shop, high-score rewards, crystal-collection rewards, challenge-progress rewards and
+// challenge results. Each family's scripts are built and run one after another.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -256,7 +256,7 @@ public class RewardTests : SceneTest
         BadgesUntilPressed("newshowerchallengeScript", "challengePass", "newFinished2", "buttonnPreessedforstatus");
     }
 
-    // J13 --------------------------------------------------------------------------------------
+    // Challenge results ------------------------------------------------------------------------
 
     static readonly string[] ResultScripts =
     {

@@ -1,4 +1,4 @@
-// J4 the endless run, J5 the endless track, J6 following the chosen ball.
+// The endless run, the endless track, following the chosen ball.
 using System;
 using Object = UnityEngine.Object;
 using System.IO;
@@ -219,7 +219,7 @@ public class RunTests : SceneTest
         NoScriptErrors();
     }
 
-    // J5 ---------------------------------------------------------------------------------------
+    // The endless track ------------------------------------------------------------------------
 
     static float[] Tiles(Component manager)
     {
@@ -311,7 +311,7 @@ public class RunTests : SceneTest
         }
     }
 
-    // J6 ---------------------------------------------------------------------------------------
+    // Following the chosen ball ----------------------------------------------------------------
 
     [Fact]
     public void TheCameraFollowsTheChosenBallUntilACamwinTrigger()
