@@ -270,8 +270,8 @@ public class DecorTests : SceneTest
         Assert.Equal("1", drag.tcount.text);
         Input.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(800, 960) });
         Frame();
-        float halfWidth = 10 * (float)Math.Tan(Math.PI / 6) * 1080 / 1920; // at the object's depth
-        Assert.Equal((800 - 600) / 540f * halfWidth, target.transform.position.x, 3);
+        float halfWidth = 10 * (float)Math.Tan(Math.PI / 6) * Screen.width / Screen.height; // at the object's depth
+        Assert.Equal((800 - 600) / (Screen.width / 2f) * halfWidth, target.transform.position.x, 3);
         Assert.Equal(0f, target.transform.position.y, 3);
         Assert.Equal(0f, target.transform.position.z, 3);
         Assert.Equal(Vector3.zero, drag.transform.position);
